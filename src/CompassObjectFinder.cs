@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Links this gamepad compass to neighbours found by name "LevelButton_" plus each id.
+/// </summary>
+public class CompassObjectFinder : MonoBehaviour {	
+	public int nextRightId;
+	public int nextLeftId;
+	public int nextUpId;
+	public int nextDownId;
+	// Use this for initialization
+	void Start () 
+	{
+		UIGamepadCompass _compass 	= GetComponent<UIGamepadCompass>();
+		
+		// GameObject.Find returns null when no object has that name or the object is inactive,
+		// leaving that direction without a neighbour.
+		GameObject _nextRight		= GameObject.Find("LevelButton_" + nextRightId.ToString());
+		GameObject _nextLeft		= GameObject.Find("LevelButton_" + nextLeftId.ToString());
+		GameObject _nextUp			= GameObject.Find("LevelButton_" + nextUpId.ToString());
+		GameObject _nextDown		= GameObject.Find("LevelButton_" + nextDownId.ToString());
+		
+		_compass.nextRight 			= _nextRight;
+		_compass.nextLeft 			= _nextLeft;
+		_compass.nextUp 			= _nextUp;
+		_compass.nextDown			= _nextDown;
+	}
+}

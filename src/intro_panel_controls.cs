@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Starts the shared subtitle fade when the intro animation raises its third-text event.
+/// </summary>
+public class IntroPanel_3 : IntroSubtitlePanel
+{
+	private void OnEnable () 
+	{
+		IntroAnimationEvents.OnGetThirdText += ThirdText;
+	}
+	
+	private void OnDisable()
+	{
+		IntroAnimationEvents.OnGetThirdText -= ThirdText;
+	}
+	
+	private void ThirdText()
+	{
+		StartPanelTransition();
+	}
+}
+
+/// <summary>
+/// Same as IntroPanel_3, but driven by the fourth-text event.
+/// </summary>
+public class IntroPanel_4 : IntroSubtitlePanel
+{
+	private void OnEnable()
+	{
+		IntroAnimationEvents.OnGetFourthText += FourthText;
+	}
+	
+	private void OnDisable()
+	{
+		IntroAnimationEvents.OnGetFourthText -= FourthText;
+	}
+	
+	private void FourthText()
+	{
+		StartPanelTransition();
+	}
+}
