@@ -73,16 +73,18 @@ namespace UnityEngine
 		
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Coroutine _routine = new Coroutine(routine, null);
-			_routines.Add(_routine);
-			Resume(_routine);
+			Run(new Coroutine(routine, null));
 		}
 		
 		public void StartCoroutine(string methodName)
 		{
-			Coroutine _routine = new Coroutine((IEnumerator) Host.Message(GetType(), methodName).Invoke(this, null), methodName);
-			_routines.Add(_routine);
-			Resume(_routine);
+			Run(new Coroutine((IEnumerator) Host.Message(GetType(), methodName).Invoke(this, null), methodName));
+		}
+		
+		private void Run(Coroutine routine)
+		{
+			_routines.Add(routine);
+			Resume(routine);
 		}
 		
 		public void StopCoroutine(string methodName)
