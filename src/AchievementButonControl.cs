@@ -12,8 +12,8 @@ public class AchievementButonControl : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		IUIObject _playButton = (IUIObject) GetComponent(typeof(IUIObject));
-		_playButton.AddInputDelegate(AchievementButtonDelegate);
+		IUIObject _achievementButton = (IUIObject) GetComponent(typeof(IUIObject));
+		_achievementButton.AddInputDelegate(AchievementButtonDelegate);
 	}
 	
 	private void AchievementButtonDelegate(ref POINTER_INFO ptr)

@@ -12,8 +12,8 @@ public class AudioGalleryButtonControl : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		IUIObject _playButton = (IUIObject) GetComponent(typeof(IUIObject));
-		_playButton.AddInputDelegate(AudioGalleryButtonDelegate);
+		IUIObject _audioGalleryButton = (IUIObject) GetComponent(typeof(IUIObject));
+		_audioGalleryButton.AddInputDelegate(AudioGalleryButtonDelegate);
 	}
 	
 	private void AudioGalleryButtonDelegate(ref POINTER_INFO ptr)

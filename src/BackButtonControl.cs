@@ -8,11 +8,11 @@ public class BackButtonControl : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		IUIObject _playButton = (IUIObject) GetComponent(typeof(IUIObject));
-		_playButton.AddInputDelegate(PlayButtonDelegate);
+		IUIObject _backButton = (IUIObject) GetComponent(typeof(IUIObject));
+		_backButton.AddInputDelegate(BackButtonDelegate);
 	}
 	
-	private void PlayButtonDelegate(ref POINTER_INFO ptr)
+	private void BackButtonDelegate(ref POINTER_INFO ptr)
 	{
 		
 		if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)

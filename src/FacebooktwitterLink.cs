@@ -26,13 +26,13 @@ public class FacebooktwitterLink : MonoBehaviour
 	
 	void Start () 
 	{
-		IUIObject _playButton = (IUIObject) GetComponent(typeof(IUIObject));
+		IUIObject _linkButton = (IUIObject) GetComponent(typeof(IUIObject));
 		
-		_playButton.AddInputDelegate(OptionsButtonDelegate);
+		_linkButton.AddInputDelegate(LinkButtonDelegate);
 	}
 	
 	
-	private void OptionsButtonDelegate(ref POINTER_INFO ptr)
+	private void LinkButtonDelegate(ref POINTER_INFO ptr)
 	{
 		if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{

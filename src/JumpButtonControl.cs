@@ -8,8 +8,8 @@ public class JumpButtonControl : MonoBehaviour
 {
 	void Start () 
 	{
-		IUIObject _shootButton 	= (IUIObject) GetComponent(typeof(IUIObject));
-		_shootButton.AddInputDelegate(JumpButtonDelegate);
+		IUIObject _jumpButton 	= (IUIObject) GetComponent(typeof(IUIObject));
+		_jumpButton.AddInputDelegate(JumpButtonDelegate);
 	}
 
 	private void JumpButtonDelegate( ref POINTER_INFO ptr)

@@ -30,10 +30,10 @@ public class SkipButtonControl : MonoBehaviour
 	void Start () 
 	{
 		IUIObject _skipButton =  (IUIObject) GetComponent(typeof(IUIObject));
-		_skipButton.AddInputDelegate(StopButtonDelegate);
+		_skipButton.AddInputDelegate(SkipButtonDelegate);
 	}
 	
-	private void StopButtonDelegate(ref POINTER_INFO ptr)
+	private void SkipButtonDelegate(ref POINTER_INFO ptr)
 	{
 		 if (ptr.evt == POINTER_INFO.INPUT_EVENT.PRESS)
 		{
