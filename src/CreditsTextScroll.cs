@@ -86,7 +86,7 @@ public class CreditsTextScroll : MonoBehaviour
 	private IEnumerator ScrollPanel()
 	{
 		Vector3  _lastPosition 			= Vector3.zero;
-		Vector3	_firstMousePosiition		= Vector3.zero;
+		Vector3	_firstMousePosition		= Vector3.zero;
 		bool		_hasTouched				= false;
 		int		_loopCount				= 0;
 
@@ -123,10 +123,10 @@ public class CreditsTextScroll : MonoBehaviour
 						if(!_hasTouched)
 						{
 							_hasTouched = true;
-							_firstMousePosiition = _guiCam.ScreenToWorldPoint(Input.mousePosition);
+							_firstMousePosition = _guiCam.ScreenToWorldPoint(Input.mousePosition);
 						}
 						
-						Vector3 _mousePosition = _guiCam.ScreenToWorldPoint(Input.mousePosition) - _firstMousePosiition;
+						Vector3 _mousePosition = _guiCam.ScreenToWorldPoint(Input.mousePosition) - _firstMousePosition;
 						// Drags move the text vertically only.
 						_mousePosition.x = 0;
 						

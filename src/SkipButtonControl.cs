@@ -6,7 +6,7 @@ using System;
 /// </summary>
 public class SkipButtonControl : MonoBehaviour 
 {
-	private 	BoxCollider _boxCollder;
+	private 	BoxCollider _boxCollider;
 	
 	private bool _hasSkipped;
 	
@@ -14,7 +14,7 @@ public class SkipButtonControl : MonoBehaviour
 	
 	// Use this for initialization
 	void Awake(){
-		_boxCollder =  gameObject.GetComponent<BoxCollider>();		
+		_boxCollider =  gameObject.GetComponent<BoxCollider>();		
 	}
 	
 	void OnEnable()
@@ -53,6 +53,6 @@ public class SkipButtonControl : MonoBehaviour
 	private void JoystickConnected(bool connected)
 	{
 		// With a gamepad connected the collider is off, so touches no longer reach the button.
-		_boxCollder.enabled = !connected;
+		_boxCollider.enabled = !connected;
 	}
 }
