@@ -7,7 +7,7 @@ Control the black panel fading in and out
 
 public class BlackPanel : MonoBehaviour 
 {
-	private UIPanel 	_optionsPanel;
+	private UIPanel 	_panel;
 	
 	private float 		_startFogEndPosition;
 	
@@ -20,8 +20,8 @@ public class BlackPanel : MonoBehaviour
 	private void Awake()
 	{
 		
-		_optionsPanel 			= GetComponent<UIPanel>();
-		EZTransition t 			= _optionsPanel.GetTransition(1);
+		_panel 			= GetComponent<UIPanel>();
+		EZTransition t 			= _panel.GetTransition(1);
 		t.AddTransitionEndDelegate(TransitionComplete);
 		
 		// Captured once in Awake, so the default menu always returns to the fog distance the scene
@@ -36,7 +36,7 @@ public class BlackPanel : MonoBehaviour
 		MainMenuGuiManager.OnBackToDefault +=  FadeOutPanel;
 		
 		// Leaving a second-level screen returns to the first step, not to the default.
-		MainMenuGuiManager.OnBackToOptions += FadeOutPanel2;
+		MainMenuGuiManager.OnBackToOptions += FadeOutSecondStep;
 		
 		// Quitting shows the first-step panel, like entering a sub-menu.
 		MainMenuGuiManager.OnQuitTheGame += FadeInPanel;
@@ -45,12 +45,12 @@ public class BlackPanel : MonoBehaviour
 		
 		// Second-level screens below Options, gallery and world selection use the deeper second
 		// step.
-		CreditsButtonControl.OnPressCreditsButton += FadeInPanel2;
+		CreditsButtonControl.OnPressCreditsButton += FadeInSecondStep;
 		
-		ResetGameButtonControl.OnPressResetButton += FadeInPanel2;
+		ResetGameButtonControl.OnPressResetButton += FadeInSecondStep;
 		
 		// Declining reset returns to Options, one step up.
-		NoButtonControl.OnPressNoButton += FadeOutPanel2;
+		NoButtonControl.OnPressNoButton += FadeOutSecondStep;
 		
 		// Declining quit returns all the way to the default menu.
 		QuitNoButtonControl.OnPressQuitNoButton += FadeOutPanel;
@@ -59,40 +59,40 @@ public class BlackPanel : MonoBehaviour
 		
 		GalleryButtonControl.OnPressGalleryButton += FadeInPanel;
 		
-		AudioGalleryButtonControl.OnPressAudioGalleryButton += FadeInPanel2;
+		AudioGalleryButtonControl.OnPressAudioGalleryButton += FadeInSecondStep;
 	
-		ImageGalleryButtonControl.OnPressImageGalleryButton += FadeInPanel2;
+		ImageGalleryButtonControl.OnPressImageGalleryButton += FadeInSecondStep;
 		
-		MainMenuGuiManager.OnBackToGallerySelection += FadeOutPanel2;
+		MainMenuGuiManager.OnBackToGallerySelection += FadeOutSecondStep;
 		
 		PlayButtonControl.OnPressPlayButton += FadeInPanel;
 		
-		MainMenuGuiManager.OnBackToWorldSelection += FadeOutPanel2;
+		MainMenuGuiManager.OnBackToWorldSelection += FadeOutSecondStep;
 		
-		World_1_ButtonControl.OnPressWorld_1_Button += FadeInPanel2;
+		World_1_ButtonControl.OnPressWorld_1_Button += FadeInSecondStep;
 		
-		World_2_ButtonControl.OnPressWorld_2_Button += FadeInPanel2;
+		World_2_ButtonControl.OnPressWorld_2_Button += FadeInSecondStep;
 		
-		World_3_ButtonControl.OnPressWorld_3_Button += FadeInPanel2;
+		World_3_ButtonControl.OnPressWorld_3_Button += FadeInSecondStep;
 		
-		World_4_ButtonControl.OnPressWorld_4_Button += FadeInPanel2;
+		World_4_ButtonControl.OnPressWorld_4_Button += FadeInSecondStep;
 	}
 	
 	private void OnDisable()
 	{
 		MainMenuGuiManager.OnBackToDefault -=  FadeOutPanel;
 		
-		MainMenuGuiManager.OnBackToOptions -= FadeOutPanel2;
+		MainMenuGuiManager.OnBackToOptions -= FadeOutSecondStep;
 		
 		MainMenuGuiManager.OnQuitTheGame -= FadeInPanel;
 		
 		OptionsButtonControl.OnPressOptionsButton -=  FadeInPanel;
 		
-		CreditsButtonControl.OnPressCreditsButton -= FadeInPanel2;
+		CreditsButtonControl.OnPressCreditsButton -= FadeInSecondStep;
 		
-		ResetGameButtonControl.OnPressResetButton -= FadeInPanel2;
+		ResetGameButtonControl.OnPressResetButton -= FadeInSecondStep;
 		
-		NoButtonControl.OnPressNoButton -= FadeOutPanel2;
+		NoButtonControl.OnPressNoButton -= FadeOutSecondStep;
 		
 		QuitNoButtonControl.OnPressQuitNoButton -= FadeOutPanel;
 		
@@ -100,23 +100,23 @@ public class BlackPanel : MonoBehaviour
 		
 		GalleryButtonControl.OnPressGalleryButton -= FadeInPanel;
 		
-		AudioGalleryButtonControl.OnPressAudioGalleryButton -= FadeInPanel2;
+		AudioGalleryButtonControl.OnPressAudioGalleryButton -= FadeInSecondStep;
 	
-		ImageGalleryButtonControl.OnPressImageGalleryButton -= FadeInPanel2;
+		ImageGalleryButtonControl.OnPressImageGalleryButton -= FadeInSecondStep;
 		
-		MainMenuGuiManager.OnBackToGallerySelection -= FadeOutPanel2;
+		MainMenuGuiManager.OnBackToGallerySelection -= FadeOutSecondStep;
 		
 		PlayButtonControl.OnPressPlayButton -= FadeInPanel;
 		
-		MainMenuGuiManager.OnBackToWorldSelection -= FadeOutPanel2;
+		MainMenuGuiManager.OnBackToWorldSelection -= FadeOutSecondStep;
 		
-		World_1_ButtonControl.OnPressWorld_1_Button -= FadeInPanel2;
+		World_1_ButtonControl.OnPressWorld_1_Button -= FadeInSecondStep;
 		
-		World_2_ButtonControl.OnPressWorld_2_Button -= FadeInPanel2;
+		World_2_ButtonControl.OnPressWorld_2_Button -= FadeInSecondStep;
 		
-		World_3_ButtonControl.OnPressWorld_3_Button -= FadeInPanel2;
+		World_3_ButtonControl.OnPressWorld_3_Button -= FadeInSecondStep;
 		
-		World_4_ButtonControl.OnPressWorld_4_Button -= FadeInPanel2;
+		World_4_ButtonControl.OnPressWorld_4_Button -= FadeInSecondStep;
 	}
 	
 	void Start () 
@@ -127,7 +127,7 @@ public class BlackPanel : MonoBehaviour
 	
 	private void TransitionComplete(EZTransition _trans)
 	{
-		_optionsPanel.gameObject.transform.position	= _safePosition;
+		_panel.gameObject.transform.position	= _safePosition;
 	}
 	
 	/// <summary>
@@ -135,15 +135,15 @@ public class BlackPanel : MonoBehaviour
 	/// </summary>
 	private void FadeInPanel()
 	{
-		_optionsPanel.StartTransition("Bring In Forward");
+		_panel.StartTransition("Bring In Forward");
 		
 		StopAllCoroutines();
 		StartCoroutine(AnimateFog(_firstStepFogEndPosition));
 	}
 	
-	private void FadeInPanel2()
+	private void FadeInSecondStep()
 	{
-		_optionsPanel.StartTransition("Dismiss Forward");
+		_panel.StartTransition("Dismiss Forward");
 		
 		StopAllCoroutines();
 		StartCoroutine(AnimateFog(_secondStepFogEndPosition));
@@ -152,16 +152,16 @@ public class BlackPanel : MonoBehaviour
 	
 	private void FadeOutPanel()
 	{
-		_optionsPanel.StartTransition("Bring In Back");
+		_panel.StartTransition("Bring In Back");
 		
 		StopAllCoroutines();
 		StartCoroutine(AnimateFog(_startFogEndPosition));
 	}
 	
 	
-	private void FadeOutPanel2()
+	private void FadeOutSecondStep()
 	{
-		_optionsPanel.StartTransition("Dismiss Back");
+		_panel.StartTransition("Dismiss Back");
 		
 		StopAllCoroutines();
 		StartCoroutine(AnimateFog(_firstStepFogEndPosition));

@@ -55,17 +55,17 @@ public class CreditsTextScroll : MonoBehaviour
 	
 	private void OnEnable()
 	{
-		MainMenuGuiManager.OnBackToOptions +=  FadeOutPanel;
-		CreditsButtonControl.OnPressCreditsButton += FadeInPanel;
+		MainMenuGuiManager.OnBackToOptions +=  StopScrolling;
+		CreditsButtonControl.OnPressCreditsButton += StartScrolling;
 	}
 	
 	private void OnDisable()
 	{
-		MainMenuGuiManager.OnBackToOptions -=  FadeOutPanel;
-		CreditsButtonControl.OnPressCreditsButton -= FadeInPanel;
+		MainMenuGuiManager.OnBackToOptions -=  StopScrolling;
+		CreditsButtonControl.OnPressCreditsButton -= StartScrolling;
 	}
 	
-	private void FadeOutPanel()
+	private void StopScrolling()
 	{
 		_canScroll = false;
 		
@@ -76,7 +76,7 @@ public class CreditsTextScroll : MonoBehaviour
 		_transform.position = _startPosition;
 	}
 	
-	private void FadeInPanel()
+	private void StartScrolling()
 	{
 		_canScroll = true;
 		
