@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.SocialPlatforms;
 
 /*
 Wire the Animation Events

@@ -507,7 +507,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-}
