@@ -17,8 +17,7 @@ public class BackButtonPanelControl : MonoBehaviour
 		_panel = GetComponent<UIPanel>();
 		// Transition index 3 is assumed to be the hiding one; when it ends the panel is parked at
 		// the resting position.
-		EZTransition t = _panel.GetTransition(3);
-		t.AddTransitionEndDelegate(TransitionComplete);	
+		_panel.GetTransition(3).AddTransitionEndDelegate(TransitionComplete);
 	}
 	
 	private void OnEnable()

@@ -21,8 +21,7 @@ public class BlackPanel : MonoBehaviour
 	{
 		
 		_panel 			= GetComponent<UIPanel>();
-		EZTransition t 			= _panel.GetTransition(1);
-		t.AddTransitionEndDelegate(TransitionComplete);
+		_panel.GetTransition(1).AddTransitionEndDelegate(TransitionComplete);
 		
 		// Captured once in Awake, so the default menu always returns to the fog distance the scene
 		// started with.

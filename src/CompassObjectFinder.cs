@@ -15,14 +15,9 @@ public class CompassObjectFinder : MonoBehaviour {
 		
 		// GameObject.Find returns null when no object has that name or the object is inactive,
 		// leaving that direction without a neighbour.
-		GameObject _nextRight		= GameObject.Find("LevelButton_" + nextRightId.ToString());
-		GameObject _nextLeft		= GameObject.Find("LevelButton_" + nextLeftId.ToString());
-		GameObject _nextUp			= GameObject.Find("LevelButton_" + nextUpId.ToString());
-		GameObject _nextDown		= GameObject.Find("LevelButton_" + nextDownId.ToString());
-		
-		_compass.nextRight 			= _nextRight;
-		_compass.nextLeft 			= _nextLeft;
-		_compass.nextUp 			= _nextUp;
-		_compass.nextDown			= _nextDown;
+		_compass.nextRight 			= GameObject.Find("LevelButton_" + nextRightId.ToString());
+		_compass.nextLeft 			= GameObject.Find("LevelButton_" + nextLeftId.ToString());
+		_compass.nextUp 			= GameObject.Find("LevelButton_" + nextUpId.ToString());
+		_compass.nextDown			= GameObject.Find("LevelButton_" + nextDownId.ToString());
 	}
 }

@@ -19,8 +19,7 @@ public class CreditsPanel : MonoBehaviour
 		_creditsPanel = GetComponent<UIPanel>();	
 		// Transition 3 is assumed to be the hiding one; at its end the panel is parked at the
 		// resting position.
-		EZTransition t = _creditsPanel.GetTransition(3);
-		t.AddTransitionEndDelegate(TransitionComplete);	
+		_creditsPanel.GetTransition(3).AddTransitionEndDelegate(TransitionComplete);
 	}
 	
 	private void OnEnable()

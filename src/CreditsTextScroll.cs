@@ -40,7 +40,7 @@ public class CreditsTextScroll : MonoBehaviour
 		_speed = _defaultSpeed;
 		
 		// The stored flag is 1 once credits were read; any other value counts as unread.
-		_hasRead = PlayerPrefs.GetInt("ReadCredits", 0) == 1 ? true : false;
+		_hasRead = PlayerPrefs.GetInt("ReadCredits", 0) == 1;
 	}
 	
 	// Use this for initialization

@@ -215,9 +215,7 @@ public class PlayerInput : MonoBehaviour {
 	
 	//Reverse input is not used; always false
 	public static bool Reverse () {
-		bool inputValid = false;
-		
-		return inputValid;
+		return false;
 	}
 	
 	//Check if roll button is pressed down
