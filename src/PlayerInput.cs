@@ -43,8 +43,8 @@ public class PlayerInput : MonoBehaviour {
 		stopButtonDown = false;
 		stopButtonHold = false;
 		stopButtonRelease = false;
-		// Statics outlive scene reloads, so every flag is reset here; the touch roll starts armed,
-		// the swipe roll does not.
+		// Statics outlive scene reloads, so every flag is reset here; the axis roll (canRollTouch)
+		// starts armed, the swipe roll (_canRollJoy) does not.
 		canRollTouch = true;
 		isRolling = false;
 		disableControl = false;
@@ -93,7 +93,7 @@ public class PlayerInput : MonoBehaviour {
 					//Once the swiping is longer than the distance we need
 					//We can allow rolling if possible
 
-					//We are able to roll from joystick
+					//We are able to roll from a swipe
 					if (_canRollJoy) {
 						//Check if no other input is held when we are rolling from slide
 						if (!jumpButtonDown && !jumpButtonHold && !stopButtonDown && !stopButtonHold && !stopButtonRelease) {
